@@ -11,7 +11,7 @@ namespace ChordManagerMobile.Helper{
 
         public static bool SaveConfig(Color blackColor, Color whiteColor, Color checkColor, Color pushColor) {
             try {
-                sw = new StreamWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\config.cm", false);
+                sw = new StreamWriter(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "config.cm"), false);
                 
                 //BlackKey
                 sw.WriteLine(blackColor.R);
@@ -43,11 +43,11 @@ namespace ChordManagerMobile.Helper{
 
         public static List<Color> LoadConfig() {
             try {
-                if (!File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\config.cm")) {
+                if (!File.Exists(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "config.cm"))) {
                     SaveConfig(Color.Black, Color.White, Color.Gray, Color.Green);
                 }
 
-                sr = new StreamReader(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\config.cm");
+                sr = new StreamReader(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "config.cm"));
 
                 List<Color> colorlist = new List<Color>();
 

@@ -642,12 +642,12 @@ namespace ChordManagerMobile
             {
                 SoundPlayer player = soundData.Value;
                 player.LoadCompleted += new AsyncCompletedEventHandler(this.SoundLoadComplete);
-                soundLocation = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\Sound\" + soundData.Key.ToString() + ".wav";
+                soundLocation = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Sound", soundData.Key.ToString() + ".wav");
                 player.SoundLocation = soundLocation;
                 player.LoadAsync();
             }
 
-            dummyPlayer.SoundLocation = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\Sound\" + "dummy.wav";
+            dummyPlayer.SoundLocation = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Sound", "dummy.wav");
             dummyPlayer.LoadCompleted += new AsyncCompletedEventHandler(this.SoundLoadComplete);
             dummyPlayer.LoadAsync();
             
@@ -782,6 +782,7 @@ namespace ChordManagerMobile
         {
             // Windows フォーム デザイナ サポートに必要です。
             InitializeComponent();
+            CreateHandle();
 
             //
             // コンストラクタによる初期化
