@@ -873,8 +873,8 @@ namespace ChordManagerMobile
                             {
                                 pianoKey.Pushed = true;
                                 pianoKey.LastState = true;
-                                break;
                             }
+                            break;
                         }
                         else
                         {
@@ -907,9 +907,8 @@ namespace ChordManagerMobile
                                     pianoKey.Check = true;
                                 }
                                 pianoKey.LastState = true;
-                                break;
                             }
-                            
+                            break;
                         }
                         else
                         {

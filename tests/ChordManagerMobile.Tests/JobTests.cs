@@ -83,6 +83,8 @@ namespace ChordManagerMobile.Tests
             app.Mouse("Down", MouseButtons.Left, "C#1");
             app.AssertKeys(Pushed, "C#1");
             app.AssertKeys(White, "C1", "D1");
+            app.Mouse("Move", MouseButtons.Left, "C#1");
+            app.AssertKeys(White, "C1");
             app.Mouse("Up", MouseButtons.Left, "C#1");
             app.AssertKeys(Black, "C#1");
 
@@ -105,6 +107,10 @@ namespace ChordManagerMobile.Tests
             app.Mouse("Up", MouseButtons.Left, "F1");
             app.Press("G1");
             app.Press("G1");
+            app.Mouse("Down", MouseButtons.Left, "C#1");
+            app.Mouse("Move", MouseButtons.Left, "C#1");
+            app.Mouse("Up", MouseButtons.Left, "C#1");
+            app.AssertKeys(Selected, "C#1");
             app.AssertKeys(Selected, "C1", "E1", "F1");
             app.AssertKeys(White, "D1", "G1");
 
