@@ -660,7 +660,7 @@ namespace ChordManagerMobile
         /// <param name="e">なんかお決まりの引数</param>
         public void SoundLoadComplete(object sender, AsyncCompletedEventArgs e)
         {
-            Invoke(new MainForm.Temp(this.SoundLoadCompleteOnThread));
+            Invoke(new MainForm.UIThreadDelegate(this.SoundLoadCompleteOnThread));
         }
 
         
@@ -2368,7 +2368,7 @@ namespace ChordManagerMobile
         /// <summary>
         /// UIスレッドで呼び出すためのデリゲート
         /// </summary>
-        public delegate void Temp();
+        public delegate void UIThreadDelegate();
         #endregion
     }
 
