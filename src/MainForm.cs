@@ -637,13 +637,11 @@ namespace ChordManagerMobile
         /// </summary>
         public void LoadSound()
         {
-            string soundLocation;
             foreach (KeyValuePair<string, SoundPlayer> soundData in soundPlayerList)
             {
                 SoundPlayer player = soundData.Value;
                 player.LoadCompleted += new AsyncCompletedEventHandler(this.SoundLoadComplete);
-                soundLocation = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Sound", soundData.Key.ToString() + ".wav");
-                player.SoundLocation = soundLocation;
+                player.SoundLocation = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Sound", soundData.Key + ".wav");
                 player.LoadAsync();
             }
 
@@ -1290,10 +1288,10 @@ namespace ChordManagerMobile
 
         private void ColorChanged(object sender, System.EventArgs e)
         {
-            tempblackColor = Color.FromArgb(Convert.ToByte(trb_BlackR.Value), Convert.ToByte(trb_BlackG.Value), Convert.ToByte(trb_BlackB.Value));
-            tempwhiteColor = Color.FromArgb(Convert.ToByte(trb_WhiteR.Value), Convert.ToByte(trb_WhiteG.Value), Convert.ToByte(trb_WhiteB.Value));
-            tempcheckColor = Color.FromArgb(Convert.ToByte(trb_CheckR.Value), Convert.ToByte(trb_CheckG.Value), Convert.ToByte(trb_CheckB.Value));
-            temppushColor = Color.FromArgb(Convert.ToByte(trb_PushR.Value), Convert.ToByte(trb_PushG.Value), Convert.ToByte(trb_PushB.Value));
+            tempblackColor = Color.FromArgb(trb_BlackR.Value, trb_BlackG.Value, trb_BlackB.Value);
+            tempwhiteColor = Color.FromArgb(trb_WhiteR.Value, trb_WhiteG.Value, trb_WhiteB.Value);
+            tempcheckColor = Color.FromArgb(trb_CheckR.Value, trb_CheckG.Value, trb_CheckB.Value);
+            temppushColor = Color.FromArgb(trb_PushR.Value, trb_PushG.Value, trb_PushB.Value);
             
             picture_Black.BackColor = tempblackColor;
             picture_White.BackColor = tempwhiteColor;
